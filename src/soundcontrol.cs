@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class soundcontrol : MonoBehaviour {
+
+	void  Start (){
+	
+	}
+	
+	void  Update (){
+		// Muting the listener silences every audio source while paused.
+		if(pause.ax){
+			AudioListener.volume=0;
+		}
+		else if(pause.ax==false){
+			AudioListener.volume=1;
+		}
+	}
+}
