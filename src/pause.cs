@@ -26,9 +26,8 @@ public class pause : MonoBehaviour {
 				 GameObject.Find("restart").guiTexture.enabled=true;
 				 GameObject.Find("mainmenu").guiTexture.enabled=true;
 				 count=count+1;
-				 // The first tap pauses; a later tap only re-arms use1, so pausing again needs
-				 // another tap.
-				 if(ax==false && use1==1){
+				 // A tap pauses whenever the game is not paused, also after a resume.
+				 if(ax==false){
 			 			ax=true;
 						use1=2;
 		}

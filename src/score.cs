@@ -8,7 +8,7 @@ public class score : MonoBehaviour {
 		ay=(Car.score);
 		tach.text=ay.ToString("f0");
 }
-void Main(){
+void Start(){
 guiText.fontSize=Mathf.RoundToInt(40*Screen.width/800f);
 }
 }

@@ -5,6 +5,8 @@ public class start : MonoBehaviour {
 	void OnMouseOver(){
 		// guis needs at least two entries, or this indexing throws.
 		guiTexture.texture=guis[1];
-		Application.LoadLevel(2);
+		for(int touch=0; touch<Input.touchCount; ++touch)
+			if(Input.GetTouch(touch).phase == TouchPhase.Began)
+				Application.LoadLevel(2);
 	}
 }

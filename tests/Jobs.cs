@@ -42,6 +42,9 @@ public class Jobs
     [Fact]
     public void StartShowsItsSecondTextureAndLoadsTheRace() {
         var start = Host.Add("start", "start", "GUITexture");
+        Do("touch start Stationary", "run 1");
+        Assert.Equal("guis[1]", start.guiTexture.texture.name);
+        Assert.Equal(0, Application.loadedLevel);
         Do("touch start Began", "run 1");
         Assert.Equal("guis[1]", start.guiTexture.texture.name);
         Assert.Equal(2, Application.loadedLevel);
@@ -177,6 +180,8 @@ public class Jobs
         Assert.False(Find("menu").guiTexture.enabled || Find("resume").guiTexture.enabled || Find("restart").guiTexture.enabled || Find("mainmenu").guiTexture.enabled);
         Assert.Equal(1, AudioListener.volume);
         Assert.Equal("guis[1]", Find("pause").guiTexture.texture.name);
+        Do("touch pause Began", "run 1");
+        Assert.True(pause.ax);
     }
 
     [Theory]

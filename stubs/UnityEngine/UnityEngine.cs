@@ -152,7 +152,6 @@ namespace UnityEngine
             var scripts = scene.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
             foreach (var script in scripts.Where(s => !s.started)) {
                 script.started = true;
-                Call(script, "Main");
                 if (Call(script, "Start") is IEnumerator routine) {
                     Resume(routine);
                 }
