@@ -37,9 +37,9 @@ public class Car : MonoBehaviour
             }
         }
         float step = speedshow * Time.deltaTime;
-        Vector3 tempVar = transform.position;
-        tempVar.z += step;
-        transform.position = tempVar;
+        Vector3 position = transform.position;
+        position.z += step;
+        transform.position = position;
         if (step > 0) {
             score += step;
         }

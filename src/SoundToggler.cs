@@ -11,7 +11,7 @@ public class SoundToggler : MonoBehaviour
     /// Looked up once; a SoundController must be in the scene before either trigger fires.
     /// </summary>
     public virtual void Start() {
-        soundScript = ((SoundController)UnityEngine.Object.FindObjectOfType(typeof(SoundController)));
+        soundScript = (SoundController)FindObjectOfType(typeof(SoundController));
     }
     /// <summary>
     /// Entering passes true and leaving passes false, each fading over fadeTime seconds.

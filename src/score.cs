@@ -5,7 +5,7 @@ public class score : MonoBehaviour {
 	public float ay;
 	 void FixedUpdate (){
 		// Car.score is a float; "f0" rounds it to a whole number.
-		ay=(Car.score);
+		ay=Car.score;
 		tach.text=ay.ToString("f0");
 }
 void Start(){

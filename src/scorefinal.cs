@@ -16,7 +16,7 @@ public class scorefinal : MonoBehaviour {
 	}
 	 void FixedUpdate (){
 		// Works out as Car.score * 3000 / finaltime, so 2 points with 60 seconds left gives 100.
-		score=((Car.score)*1000);
+		score=Car.score*1000;
 		score=score+(score*2);
 		time1=timer.finaltime;
 		score=score/time1;
