@@ -9,7 +9,7 @@ public class mainmenugo : MonoBehaviour
             if (Input.GetTouch(i).phase == TouchPhase.Began) {
                 // Statics outlive the scene, so they are reset here before loading; gearkanwal
                 // goes back to true.
-                pause.ax = false;
+                pause.paused = false;
                 // Each named object must exist, or the lookup fails before the load.
                 GameObject.Find("menu").guiTexture.enabled = false;
                 GameObject.Find("resume").guiTexture.enabled = false;

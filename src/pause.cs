@@ -6,7 +6,7 @@ public class pause : MonoBehaviour {
 	/// Shared pause flag: true while paused, read by the sound and texture scripts and cleared by
 	/// resume and restart.
 	/// </summary>
-	static public bool ax ;
+	static public bool paused ;
 	public int use1=1;
 	public int count;
 	
@@ -27,8 +27,8 @@ public class pause : MonoBehaviour {
 				 GameObject.Find("mainmenu").guiTexture.enabled=true;
 				 count=count+1;
 				 // A tap pauses whenever the game is not paused, also after a resume.
-				 if(ax==false){
-			 			ax=true;
+				 if(paused==false){
+			 			paused=true;
 						use1=2;
 		}
 		else if(use1==2 && count>1){

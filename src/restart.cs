@@ -7,7 +7,7 @@ public class restart : MonoBehaviour {
 			if(Input.GetTouch(touch).phase == TouchPhase.Began){
 				// Cleared before the reload so the static flag does not carry a paused state into
 				// the new scene.
-				pause.ax=false;	 
+				pause.paused=false;	 
 				 GameObject.Find("menu1").guiTexture.enabled=false;
 				 GameObject.Find("restart1").guiTexture.enabled=false;
 				 GameObject.Find("mainmenu1").guiTexture.enabled=false;

@@ -7,7 +7,7 @@ public class resume : MonoBehaviour {
 			if(Input.GetTouch(touch).phase == TouchPhase.Began){
 				// Clearing this flag lets the sound and texture scripts return to their unpaused
 				// state on their next Update.
-				pause.ax=false;
+				pause.paused=false;
 					GameObject.Find("menu").guiTexture.enabled=false;
 				 GameObject.Find("resume").guiTexture.enabled=false;
 				 GameObject.Find("restart").guiTexture.enabled=false;

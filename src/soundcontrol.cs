@@ -8,10 +8,10 @@ public class soundcontrol : MonoBehaviour {
 	
 	void  Update (){
 		// Muting the listener silences every audio source while paused.
-		if(pause.ax){
+		if(pause.paused){
 			AudioListener.volume=0;
 		}
-		else if(pause.ax==false){
+		else if(pause.paused==false){
 			AudioListener.volume=1;
 		}
 	}

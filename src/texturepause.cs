@@ -8,7 +8,7 @@ public class texturepause : MonoBehaviour {
 	
 	void  Update (){
 		// guis[0] shows while paused and guis[1] otherwise, so two textures are required.
-		if(pause.ax)
+		if(pause.paused)
 		{
 			guiTexture.texture=guis[0];
 		}

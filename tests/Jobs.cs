@@ -18,7 +18,7 @@ public class Jobs
         AudioListener.volume = 1;
         PlayerPrefs.path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".prefs");
         gearchanging.gearkanwal = true;
-        pause.ax = false;
+        pause.paused = false;
         handbrake1.handbraketouch = false;
     }
 
@@ -171,17 +171,17 @@ public class Jobs
     [Fact]
     public void PauseShowsTheMenuAndResumeHidesIt() {
         PauseScene();
-        Assert.True(pause.ax);
+        Assert.True(pause.paused);
         Assert.True(Find("menu").guiTexture.enabled && Find("resume").guiTexture.enabled && Find("restart").guiTexture.enabled && Find("mainmenu").guiTexture.enabled);
         Assert.Equal(0, AudioListener.volume);
         Assert.Equal("guis[0]", Find("pause").guiTexture.texture.name);
         Do("touch resume Began", "run 1");
-        Assert.False(pause.ax);
+        Assert.False(pause.paused);
         Assert.False(Find("menu").guiTexture.enabled || Find("resume").guiTexture.enabled || Find("restart").guiTexture.enabled || Find("mainmenu").guiTexture.enabled);
         Assert.Equal(1, AudioListener.volume);
         Assert.Equal("guis[1]", Find("pause").guiTexture.texture.name);
         Do("touch pause Began", "run 1");
-        Assert.True(pause.ax);
+        Assert.True(pause.paused);
     }
 
     [Theory]
@@ -193,7 +193,7 @@ public class Jobs
         var menu1 = Find("menu1");
         gearchanging.gearkanwal = false;
         Do("touch " + button + " Began", "run 1");
-        Assert.False(pause.ax);
+        Assert.False(pause.paused);
         Assert.False(menu.guiTexture.enabled);
         Assert.Equal(button != "restart", menu1.guiTexture.enabled);
         Assert.True(gearchanging.gearkanwal);
