@@ -17,10 +17,10 @@ public class SoundToggler : MonoBehaviour
     /// Entering passes true and leaving passes false, each fading over fadeTime seconds.
     /// </summary>
     public virtual void OnTriggerEnter() {
-        StartCoroutine_Auto(soundScript.ControlSound(true, fadeTime));
+        StartCoroutine(soundScript.ControlSound(true, fadeTime));
     }
     public virtual void OnTriggerExit() {
-        StartCoroutine_Auto(soundScript.ControlSound(false, fadeTime));
+        StartCoroutine(soundScript.ControlSound(false, fadeTime));
     }
     public virtual void Main() { }
 }

@@ -78,7 +78,7 @@ namespace UnityEngine
         public static void print(object message) {
             Console.Error.WriteLine(message);
         }
-        public void StartCoroutine_Auto(IEnumerator routine) {
+        public void StartCoroutine(IEnumerator routine) {
             Engine.Resume(routine);
         }
     }
