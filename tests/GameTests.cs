@@ -6,10 +6,10 @@ using Xunit;
 // The scripts share the engine's statics, so the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// One test a job of shared/jobs.md, played through the host as a person would, then the rules.
-public class Jobs
+// The game played through the host as a person would, then the rules.
+public class GameTests
 {
-    public Jobs() {
+    public GameTests() {
         Engine.scene.Clear();
         Input.touches = new Touch[0];
         Application.loadedLevel = 0;
